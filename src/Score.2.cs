@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 
-public class Score : MonoBehaviour {
+public partial class Score : MonoBehaviour {
 
 	private Text yazi; //text tipinde yazi isimli bir obje var bunun yeni bir tipini oluþturuluyor
 	/// <summary>
@@ -23,5 +23,8 @@ public class Score : MonoBehaviour {
 
 		// The text is rebuilt every frame rather than only when the score changes.
 		yazi.text = string.Empty + score;// skoru ekrana yazdýr
+		scoretext.text = "Score: " + score.ToString ();
+		// A missing Score key reads 0, so first runs show zero.
+		HighScoreText.text = "High Score: " + PlayerPrefs.GetInt ("Score");
 	}
 }
