@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine (not Unity itself): objects, their components and how they are found.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -57,6 +58,11 @@ namespace UnityEngine
 				if (c is T)
 					return (T)c;
 			return null;
+		}
+
+		public T[] GetComponents<T>() where T : Component
+		{
+			return components.OfType<T>().ToArray();
 		}
 
 		public Component AddComponent(Type type)
