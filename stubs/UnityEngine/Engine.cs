@@ -125,6 +125,8 @@ namespace UnityEngine
 				Enter(a, b);
 				Enter(b, a);
 			}
+			// A collider switched off ends its contacts, so switched on again it enters anew.
+			touching.RemoveWhere(pair => !Touchable(pair.Item1) || !Touchable(pair.Item2));
 		}
 
 		static void Enter(Collider2D self, Collider2D other)
