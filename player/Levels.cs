@@ -41,7 +41,7 @@ public static class Levels
 		turkish.oyla = Make("Oyla", menu).AddComponent<Text>();
 		turkish.cikis = Make("Cikis", menu).AddComponent<Text>();
 		turkish.enyuksekskor = Make("EnYuksekSkor", menu).AddComponent<Text>();
-		menu.AddComponent<Dil>().TurkishGame = Make("TurkishGame", menu);
+		menu.AddComponent<Dil>().TurkishGame = Make("TurkishGame", menu, active: false);
 		GameObject highScore = Make("HighScore");
 		highScore.AddComponent<Text>();
 		highScore.AddComponent<yuksekskor>();
