@@ -72,6 +72,8 @@ public class GameTests : Playing
 		red.collider2D.enabled = true;
 		Engine.Frame();
 		Assert.Equal(Color.green, Find("Fire").GetComponent<Image>().color);
+		Engine.Frame();
+		Assert.NotNull(Find("alarm"));
 		int score = Score.score;
 		Do("click Missile Button1");
 		Do("wait 1");
@@ -79,6 +81,7 @@ public class GameTests : Playing
 		Assert.Equal(score + 1, Score.score);
 		Assert.True(Find("Missile").transform.position == Find("MissileSP").transform.position);
 		Assert.False(Find("Missile").renderer.enabled);
+		Assert.Null(Find("alarm"));
 	}
 
 	[Fact]
