@@ -133,7 +133,7 @@ namespace UnityEngine
 		{
 			if (!Touchable(self) || !Touchable(other))
 				return;
-			foreach (MonoBehaviour b in Behaviours(new List<GameObject> { self.gameObject }))
+			foreach (MonoBehaviour b in self.gameObject.GetComponents<MonoBehaviour>())
 				Send(b, "OnTriggerEnter2D", other);
 		}
 
@@ -151,9 +151,7 @@ namespace UnityEngine
 		{
 			List<MonoBehaviour> found = new List<MonoBehaviour>();
 			foreach (GameObject o in from)
-				foreach (Component c in o.components)
-					if (c is MonoBehaviour)
-						found.Add((MonoBehaviour)c);
+				found.AddRange(o.GetComponents<MonoBehaviour>());
 			return found;
 		}
 
