@@ -72,6 +72,7 @@ public class Missile : MonoBehaviour {
 				}
 
 
+		target = null;
 		// A colour is targetable only when its own catcher collider is off and every other catcher
 		// is up or has its shield object active; the first matching branch wins, so the order
 		// green, yellow, red, blue decides ties.

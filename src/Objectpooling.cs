@@ -16,9 +16,9 @@ public class Objectpooling : MonoBehaviour {
 
 	void Start () {
 
-		// Range with int bounds excludes the upper one, so this gives 0 to 15 and the list needs
-		// at least 16 entries.
-		sayi = Random.Range (0, 16);  //0>=sayi<16
+		// Range with int bounds excludes the upper one, so this gives 0 to objesayisi - 1 and the
+		// list needs at least objesayisi entries.
+		sayi = Random.Range (0, objesayisi);  //0>=sayi<16
 		objeler[sayi].transform.position = GameObject.Find ("Firetime").transform.position;
 		objeler[sayi].SetActive (true);
 		timer = 0;

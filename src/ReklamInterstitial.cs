@@ -24,8 +24,10 @@ public class ReklamInterstitial : MonoBehaviour {
 		if ( Application.loadedLevel == 1 && bitissayisi == 4) { // eðer level yüklenme miktarý 1 ise ve bitissayýsý 4 eþitse tam sonra reklam bölümü oluþtuturluyor
 			
 			// If the current ad is already loaded, it is shown at once. If not, the coroutine
-			// waits on the field, which the next line replaces, so it waits for the new ad.
+			// waits on the field, which the lines below replace, so it waits for the new ad; the
+			// old ad is destroyed first.
 			StartCoroutine(ReklamiGoster()); // servisteki reklamý gösterme komutu
+			reklamObjesi.Destroy();
 			reklamObjesi = new InterstitialAd("YOUR_INTERSTITIAL_AD_UNIT_ID"); // tekraren reklamý göstetmek için newleme iþlemi
 			reklamObjesi.AdClosed += YeniReklamAl;	//yeni reklamý oluþtur
 			YeniReklamAl(null, null);		

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class ScriptingSadeCamera : MonoBehaviour {
-	public Color acikmavi = new Color(68, 207, 214, 255);
+	public Color acikmavi = new Color(68 / 255f, 207 / 255f, 214 / 255f, 1);
 	public float duration = 1.0f;
 	public float Lerptime;
 	public bool Lerpbool = true;

@@ -99,10 +99,10 @@ public class MenuTests : Playing
 	public void MenuSkyMovesBetweenBlackAndAcikmavi()
 	{
 		Load(1);
-		Color acikmavi = Find("Main Camera").GetComponent<ScriptingSadeCamera>().acikmavi;
+		Color acikmavi = new Color(68 / 255f, 207 / 255f, 214 / 255f, 1);
 		Do("wait 0.49");
-		Assert.Equal(acikmavi.g / 2, Find("Main Camera").GetComponent<Camera>().backgroundColor.g, 8.0);
+		Assert.Equal(acikmavi.g / 2, Find("Main Camera").GetComponent<Camera>().backgroundColor.g, 0.04);
 		Do("wait 0.75");
-		Assert.Equal(acikmavi.g * 3 / 4, Find("Main Camera").GetComponent<Camera>().backgroundColor.g, 8.0);
+		Assert.Equal(acikmavi.g * 3 / 4, Find("Main Camera").GetComponent<Camera>().backgroundColor.g, 0.04);
 	}
 }
