@@ -19,12 +19,12 @@ public class Earth : MonoBehaviour {
 			}
 			Pervane.SetActive(false);
 			Destroy(other.gameObject);
-			StartCoroutine (Example ());
+			StartCoroutine (Patla ());
 			ReklamInterstitial.bitissayisi++;
 			ObjectPool.SetActive (false);
 		}
 	}
-	IEnumerator Example()
+	IEnumerator Patla()
 	{
 		// Staged explosions last 3 seconds in total (0.5+0.5+1+1) before level 1 loads.
 		patlamalar1.SetActive (true);
