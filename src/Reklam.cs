@@ -9,16 +9,16 @@ public class Reklam : MonoBehaviour {
 
 			// The banner is only in a local variable, so this script cannot hide or destroy it
 			// later.
-			BannerView bannerObjesib = new BannerView (
+			BannerView bannerObjesi = new BannerView (
 				                           "YOUR_BANNER_AD_UNIT_ID",
 				                           AdSize.SmartBanner,
 				                           AdPosition.Top
 			                           );
-			AdRequest avuntubb = new AdRequest.Builder ()
+			AdRequest talep = new AdRequest.Builder ()
 				.AddTestDevice (AdRequest.TestDeviceSimulator)
 				.AddTestDevice ("YOUR_TEST_DEVICE_ID")
 				.Build ();
-			bannerObjesib.LoadAd (avuntubb);
+			bannerObjesi.LoadAd (talep);
 		}
 		
 	
